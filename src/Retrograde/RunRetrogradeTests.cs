@@ -153,12 +153,12 @@ namespace CalnoVo.Retrograde
                     result = changeUser.UpdateContactUserName(loggedInUserName + "_quarariaTest", loggedInUserName);
                     if (!result)
                     {
-                        Manager.Log.WriteLine(LogType.Information, "RetrogradeProcessingTest.RevertLoggedInUser_CodedStep Error Updating UserName from loggedInUserName: '" + loggedInUserName + "' to data: '" + Data["Username"].ToString() + "'");
+                        Manager.Log.WriteLine(LogType.Information, "RetrogradeProcessingTest.RevertLoggedInUser_CodedStep Error Updating UserName from: '" + loggedInUserName + "_quarariaTest' to loggedInUserName: '" + loggedInUserName + "'");
                     }
                 }
                 else
                 {
-                    Manager.Log.WriteLine(LogType.Information, "RetrogradeProcessingTest.RevertLoggedInUser_CodedStep Error Updating UserName from: '" + loggedInUserName + "_quarariaTest'' to loggedInUserName: '" + loggedInUserName + "'");
+                    Manager.Log.WriteLine(LogType.Information, "RetrogradeProcessingTest.RevertLoggedInUser_CodedStep Error Updating UserName from loggedInUserName: '" + loggedInUserName + "' to data: '" + Data["Username"].ToString() + "'");
                 }
             }
             else
