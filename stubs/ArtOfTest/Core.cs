@@ -6,7 +6,6 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Threading;
 using System.Web;
-using ArtOfTest.Common;
 using ArtOfTest.WebAii.Controls.HtmlControls;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;

@@ -109,7 +109,6 @@ namespace ArtOfTest.WebAii.Controls.HtmlControls
     {
         public string Text
         {
-            get => Element.GetDomProperty("value");
             set => SetText(value);
         }
     }
@@ -118,7 +117,6 @@ namespace ArtOfTest.WebAii.Controls.HtmlControls
     {
         public string Text
         {
-            get => Element.GetDomProperty("value");
             set => SetText(value);
         }
     }
