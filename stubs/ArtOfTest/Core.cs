@@ -101,7 +101,7 @@ namespace ArtOfTest.WebAii.Core
         const string FindScript = @"
 function read(e, name) {
   if (name == 'tagname') return e.tagName.toLowerCase();
-  if (name == 'innertext') return e.innerHTML.replace(/<[^>]*>/g, '');
+  if (name == 'innertext') return e" + HtmlControl.InnerTextOf + @";
   if (name == 'textcontent') return e.textContent;
   return e.getAttribute(name);
 }

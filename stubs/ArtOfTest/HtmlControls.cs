@@ -21,8 +21,10 @@ namespace ArtOfTest.WebAii.Controls.HtmlControls
         /// <summary>The tag that ByContent looks for.</summary>
         internal virtual string TagName => "*";
 
-        /// <summary>The element's markup with its tags removed; entities stay as written.</summary>
-        public string InnerText => (string)Browser.Script("return arguments[0].innerHTML.replace(/<[^>]*>/g, '');", Element);
+        /// <summary>Script for an element's markup with its tags removed; entities stay as written.</summary>
+        internal const string InnerTextOf = ".innerHTML.replace(/<[^>]*>/g, '')";
+
+        public string InnerText => (string)Browser.Script("return arguments[0]" + InnerTextOf + ";", Element);
 
         /// <summary>Returns once a page that the click loads has loaded.</summary>
         public void Click()
