@@ -15,7 +15,7 @@ namespace CalnoVo.Utility
         public static string GetUserName()
         {
             string name = "";
-            name = @"quararia8\\test.user";
+            name = @"quararia8\test.user";
             return name;
         }
         public static string GetUserEmail()

@@ -3,8 +3,8 @@
 
 create table dbo.contact (id integer primary key, username text, first_name text, last_name text, comm_phone text, email text);
 insert into dbo.contact (username, first_name, last_name, comm_phone, email) values
-    ('quararia8\\test.user', 'Test', 'User', '555-0100', 'test.user@mydomain.example'),
-    ('quararia8\\hand.receipt.holder', 'Harold', 'Holder', '555-0142', 'harold.holder@mydomain.example');
+    ('quararia8\test.user', 'Test', 'User', '555-0100', 'test.user@mydomain.example'),
+    ('quararia8\hand.receipt.holder', 'Harold', 'Holder', '555-0142', 'harold.holder@mydomain.example');
 
 create table dbo.printer (id integer primary key, name text);
 insert into dbo.printer (name) values ('QUARARIA Test Printer'), ('QUARARIA Testing Printer');

@@ -64,7 +64,7 @@ namespace CalnoVo.Tests
         [Fact]
         public void RunRetrogradeTests_UsernameThatNoContactHolds_LogsEachFailedRename()
         {
-            const string nobody = @"quararia8\\nobody";
+            const string nobody = @"quararia8\nobody";
             var contacts = new ChangeUserRoles();
             try
             {
@@ -85,7 +85,7 @@ namespace CalnoVo.Tests
         public void UpdateContactUserName_IsFalseUnlessExactlyOneContactHadTheName()
         {
             var contacts = new ChangeUserRoles();
-            Assert.False(contacts.UpdateContactUserName(@"quararia8\\nobody", "renamed"));
+            Assert.False(contacts.UpdateContactUserName(@"quararia8\nobody", "renamed"));
 
             Assert.Equal(2, Execute("insert into dbo.contact (username) values (@name), (@name)", "duplicate"));
             Assert.False(contacts.UpdateContactUserName("duplicate", "duplicate.renamed"));

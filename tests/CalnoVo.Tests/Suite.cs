@@ -14,8 +14,8 @@ namespace CalnoVo.Tests
     /// <summary>Starts the QUARARIA stand-in and one browser for the whole run.</summary>
     public sealed class Suite : IDisposable
     {
-        public const string SignedInUser = @"quararia8\\test.user";
-        public const string Holder = @"quararia8\\hand.receipt.holder";
+        public const string SignedInUser = @"quararia8\test.user";
+        public const string Holder = @"quararia8\hand.receipt.holder";
         public const string Detail = "http://localhost/quararia/Reachback/RetrogradeRequestDetail.aspx?OrderId=";
 
         readonly Process _quararia;
