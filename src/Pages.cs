@@ -260,10 +260,10 @@ namespace CalnoVo
 			public HtmlAnchor QUARARIA_Testing_Printer_Link {get{return Get<HtmlAnchor>("tagname=a", "InnerText=QUARARIA Testing Printer");}}
 			public HtmlButton Yes_Button {get{return Get<HtmlButton>("TextContent=Yes", "tagname=button");}}
 			/// <summary>
-			/// This chain is not written with the "|" separator, so all four clauses apply to one
-			/// element.
+			/// The "|" separator splits the chain: the row that holds the printer's name, then the
+			/// delete anchor inside that row.
 			/// </summary>
-			public HtmlAnchor Delete_Link_for_QUARARIA_Test_Printer {get{return Get<HtmlAnchor>("tagname=tr", "TagName=a", "InnerText=QUARARIA Test Printer", "InnerText=delete");}}
+			public HtmlAnchor Delete_Link_for_QUARARIA_Test_Printer {get{return Get<HtmlAnchor>("tagname=tr", "InnerText=~QUARARIA Test Printer", "|", "TagName=a", "InnerText=delete");}}
 			/// <summary>
 			/// Index 1 selects the second anchor inside the row with id Printer3. The match depends
 			/// on the row id staying tied to the same record and on the order of links in that row.

@@ -26,6 +26,14 @@ namespace CalnoVo.Tests
             string list = _suite.Pages.QUARARIAPrinterList.Bar_Code_Printer_List_Table.InnerText;
             Assert.DoesNotContain("QUARARIA Test Printer", list);
             Assert.Contains("QUARARIA Testing Printer", list);
+
+            // The page's own delete link for that printer, on a printer of that name added again.
+            RuleTests.Execute("insert into dbo.printer (name) values (@name)", "QUARARIA Test Printer");
+            _suite.Manager.ActiveBrowser.NavigateTo("http://localhost/quararia/Reachback/PrinterList.aspx");
+            _suite.Pages.QUARARIAPrinterList.Delete_Link_for_QUARARIA_Test_Printer.Click();
+            _suite.Pages.QUARARIAPrinterList.Yes_Button.Click();
+            _suite.Pages.QUARARIAPrinterList.Bar_Code_Printer_List_Table.AssertContent().InnerText(StringCompareType.NotContain, "QUARARIA Test Printer");
+            _suite.Pages.QUARARIAPrinterList.Bar_Code_Printer_List_Table.AssertContent().InnerText(StringCompareType.Contains, "QUARARIA Testing Printer");
         }
 
         [Fact]

@@ -92,7 +92,7 @@ namespace CalnoVo.Tests
             Assert.Equal(2, Execute("delete from dbo.contact where username = @name", "duplicate.renamed"));
         }
 
-        static int Execute(string sql, string name)
+        internal static int Execute(string sql, string name)
         {
             using var connection = new SqlConnection(QUARARIA_TestBase.GetDatabaseConnectionString());
             connection.Open();
