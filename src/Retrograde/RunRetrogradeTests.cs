@@ -57,13 +57,13 @@ namespace CalnoVo.Retrograde
                     Manager.Log.WriteLine(LogType.Debug, "Create Retrograde Requests");
                     try
                     {
-                        // Failures of the called test are logged and swallowed, so this step still
-                        // passes when Retro_Create fails.
+                        // A failure of the called test is logged and fails this step as well.
                         ExecuteTest("Retrograde\\Retro_Create.aii");
                     }
                     catch (Exception ex)
                     {
                         Manager.Log.WriteLine(LogType.Debug, ex.ToString());
+                        throw;
                     }
                     finally
                     {

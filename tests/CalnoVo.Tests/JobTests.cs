@@ -73,5 +73,17 @@ namespace CalnoVo.Tests
             Assert.True(contacts.UpdateContactUserName(Suite.Holder, Suite.Holder));
             Assert.False(contacts.UpdateContactUserName(Suite.SignedInUser + "_quarariaTest", Suite.SignedInUser));
         }
+
+        [Fact]
+        public void RunRetrogradeTests_CreateThatFails_FailsTheProcessStep()
+        {
+            string[] row = Suite.RetroRow(("First", "Wrong"));
+
+            var (failed, output) = _suite.Run("Retrograde/RunRetrogradeTests.aii", "ProcessStep," + row[0], "1," + row[1]);
+
+            Assert.Equal(1, failed);
+            Assert.Contains("FAIL  RunRetrogradeTests: RetrogradeProcessing_CodedStep", output);
+            Assert.Contains("Retro_Create failed at 'Retro_Create_CodedStep12'", output);
+        }
     }
 }
