@@ -117,6 +117,10 @@ namespace CalnoVo.Retrograde
                     if (!result)
                     {
                         Manager.Log.WriteLine(LogType.Information, "RetrogradeProcessingTest.ChangeUserContact_CodedStep Error Updating UserName from data: '" + Data["Username"].ToString() + "' to loggedInUserName: '" + loggedInUserName + "'");
+                        // Moves the parked contact back to the logged-in name and fails the step, so
+                        // the test does not go on as the wrong contact.
+                        changeUser.UpdateContactUserName(loggedInUserName + "_quarariaTest", loggedInUserName);
+                        throw new Exception("Error Updating UserName from data: '" + Data["Username"].ToString() + "'");
                     }
                 }
                 else

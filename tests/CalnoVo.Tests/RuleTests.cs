@@ -62,21 +62,21 @@ namespace CalnoVo.Tests
         }
 
         [Fact]
-        public void RunRetrogradeTests_UsernameThatNoContactHolds_LogsEachFailedRename()
+        public void RunRetrogradeTests_SignedInNameAlreadyParked_LogsEachFailedRename()
         {
-            const string nobody = @"quararia8\nobody";
             var contacts = new ChangeUserRoles();
+            Assert.True(contacts.UpdateContactUserName(Suite.SignedInUser, Suite.SignedInUser + "_quarariaTest"));
             try
             {
-                var (failed, output) = _suite.Run("Retrograde/RunRetrogradeTests.aii", "ProcessStep,Username", "3," + nobody);
+                var (failed, output) = _suite.Run("Retrograde/RunRetrogradeTests.aii", "ProcessStep,Username", "3," + Suite.Holder);
 
                 Assert.True(failed == 0, output);
-                Assert.Contains("ChangeUserContact_CodedStep Error Updating UserName from data: '" + nobody + "' to loggedInUserName: '" + Suite.SignedInUser + "'", output);
-                Assert.Contains("RevertLoggedInUser_CodedStep Error Updating UserName from loggedInUserName: '" + Suite.SignedInUser + "' to data: '" + nobody + "'", output);
+                Assert.Contains("ChangeUserContact_CodedStep Error Updating UserName from loggedInUserName: '" + Suite.SignedInUser + "' to: '" + Suite.SignedInUser + "_quarariaTest'", output);
+                Assert.Contains("RevertLoggedInUser_CodedStep Error Updating UserName from loggedInUserName: '" + Suite.SignedInUser + "' to data: '" + Suite.Holder + "'", output);
+                Assert.True(contacts.UpdateContactUserName(Suite.Holder, Suite.Holder));
             }
             finally
             {
-                // The revert stops at its first rename, so the signed-in contact is still parked.
                 Assert.True(contacts.UpdateContactUserName(Suite.SignedInUser + "_quarariaTest", Suite.SignedInUser));
             }
         }
