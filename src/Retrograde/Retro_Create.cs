@@ -112,9 +112,9 @@ namespace CalnoVo.Retrograde
 		[CodedStep(@"Set ADPE - DataDriven: [$(ADPE)]")]
 		public void Retro_Create_CodedStep9()
 		{
-		    // Any ADPE value other than null or exactly "false" (including "False" or "") selects
-		    // Yes. The detail check for ADPE uses the same rule so both stay in step.
-		    if(  ((string)Data["ADPE"] == null) || (((Object)Data["ADPE"]).ToString()).Equals("false")   ) {
+		    // Any ADPE value other than null or "false" in any case (including "") selects Yes.
+		    // The CCI step and the detail check for ADPE use the same rule so all stay in step.
+		    if(  ((string)Data["ADPE"] == null) || (((Object)Data["ADPE"]).ToString()).Equals("false", StringComparison.OrdinalIgnoreCase)   ) {
 		    		Pages.RetrogradeCreate.ADPE_NO.Check(true, true);
 			}
 		    else {
@@ -134,10 +134,10 @@ namespace CalnoVo.Retrograde
 		{
 		    int val;
 
-			// Identifiers are typed only when IDENT_NOT_REQ is null or exactly "false". QTY
+			// Identifiers are typed only when IDENT_NOT_REQ is null or "false" in any case. QTY
 			// decides how many fields are filled: QTY 2 fills Identifier_1 and Identifier_2;
 			// anything above 4 still fills only four.
-			if(Data["IDENT_NOT_REQ"] == null || (((Object)Data["IDENT_NOT_REQ"]).ToString()).Equals("false"))
+			if(Data["IDENT_NOT_REQ"] == null || (((Object)Data["IDENT_NOT_REQ"]).ToString()).Equals("false", StringComparison.OrdinalIgnoreCase))
 			{
 				// QTY must convert to an int; a null or non-numeric value throws here.
 				val = (int) Convert.ChangeType(Data["QTY"], typeof(int));
@@ -198,10 +198,10 @@ namespace CalnoVo.Retrograde
 		[CodedStep(@"Select No On CCI Confirmation")]
 		public void Retro_Create_CodedStep16()
 		{
-		    // The CCI prompt is expected only when ADPE is exactly "true"; this must match the
-		    // ADPE choice made on the form, or the No button is looked for on a page that is not
-		    // shown.
-		    if(Data["ADPE"] != null && ((Object)Data["ADPE"]).ToString().Equals("true"))
+		    // The CCI prompt is expected whenever the form step selected Yes for ADPE; this must
+		    // match the ADPE choice made on the form, or the No button is looked for on a page that
+		    // is not shown.
+		    if(Data["ADPE"] != null && !((Object)Data["ADPE"]).ToString().Equals("false", StringComparison.OrdinalIgnoreCase))
 		    {
 				Pages.RetrogradeCreateCCIConfirmation.CCI_Document_Title.AssertContent().InnerText(StringCompareType.Exact, "CCI Document");
 		    	Pages.RetrogradeCreateCCIConfirmation.No_Button.Click();
@@ -295,8 +295,8 @@ namespace CalnoVo.Retrograde
 		[CodedStep(@"Verify 'InnerText' 'Contains' '' on 'ADPE' - DataDriven: [$(ADPE)]")]
 		public void Retro_Create_CodedStep26()
 		{
-		    // Same rule as the ADPE form step: only null or exactly "false" expects "No".
-		    if(  ((string)Data["ADPE"] == null) || (((Object)Data["ADPE"]).ToString()).Equals("false")   ) {
+		    // Same rule as the ADPE form step: only null or "false" in any case expects "No".
+		    if(  ((string)Data["ADPE"] == null) || (((Object)Data["ADPE"]).ToString()).Equals("false", StringComparison.OrdinalIgnoreCase)   ) {
 					Pages.RetrogradeDetailConfirmation.Validation_Status_Table.AssertContent().InnerText(StringCompareType.Contains, @"ADPE:&nbsp;No");
 		    }
 		    else {
@@ -307,9 +307,10 @@ namespace CalnoVo.Retrograde
 		[CodedStep(@"Verify 'InnerText' 'Contains' '' on 'Postable' - DataDriven: [$(NON_PBO)]")]
 		public void Retro_Create_CodedStep27()
 		{
-		    // Only the exact string "false" expects "Postable"; a null or any other value expects
-		    // "Non Postable", which differs from the null handling used for ADPE.
-		    if((string) Data["NON_PBO"] == "false") {
+		    // Only "false" in any case, the value that leaves the box unchecked, expects "Postable";
+		    // a null or any other value expects "Non Postable", which differs from the null
+		    // handling used for ADPE.
+		    if(string.Equals((string) Data["NON_PBO"], "false", StringComparison.OrdinalIgnoreCase)) {
 				Pages.RetrogradeDetailConfirmation.Validation_Status_Table.AssertContent().InnerText(StringCompareType.Contains, @"Postable:&nbsp;Postable");
 		    }
 		    else {
