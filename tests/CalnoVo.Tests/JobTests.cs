@@ -29,7 +29,7 @@ namespace CalnoVo.Tests
 
             // The page's own delete link for that printer, on a printer of that name added again.
             RuleTests.Execute("insert into dbo.printer (name) values (@name)", "QUARARIA Test Printer");
-            _suite.Manager.ActiveBrowser.NavigateTo("http://localhost/quararia/Reachback/PrinterList.aspx");
+            _suite.Manager.ActiveBrowser.Refresh();
             _suite.Pages.QUARARIAPrinterList.Delete_Link_for_QUARARIA_Test_Printer.Click();
             _suite.Pages.QUARARIAPrinterList.Yes_Button.Click();
             _suite.Pages.QUARARIAPrinterList.Bar_Code_Printer_List_Table.AssertContent().InnerText(StringCompareType.NotContain, "QUARARIA Test Printer");
