@@ -37,18 +37,18 @@ namespace CalnoVo.Administration
         public void BarCodePrinter_UpdateDeleteList_CodedStep() 
         {            
             #region Variable Declarations
-            HtmlAnchor anchor_related_controls_pricehistory_deleteprice = this.Manager.ActiveBrowser.Find.ByContent<HtmlAnchor>("QUARARIA Test Printer");
+            HtmlAnchor printerLink = this.Manager.ActiveBrowser.Find.ByContent<HtmlAnchor>("QUARARIA Test Printer");
             #endregion
 
-            string htmlPattern = anchor_related_controls_pricehistory_deleteprice.HRef;
+            string printerHref = printerLink.HRef;
 
             // Takes everything after the first '=' in the link's href as the printer id. With no
             // '=' IndexOf gives -1, so the whole href is used.
-            string patternIDValue = htmlPattern.Substring(htmlPattern.IndexOf('=') + 1);
+            string printerId = printerHref.Substring(printerHref.IndexOf('=') + 1);
 
             // The printer is deleted through the anchor whose onclick calls DeletePrinter with
             // that id, not through the named link itself.
-            this.Manager.ActiveBrowser.Find.ByExpression<HtmlAnchor>(new HtmlFindExpression("onclick=DeletePrinter(" + patternIDValue + ")")).Click(false);
+            this.Manager.ActiveBrowser.Find.ByExpression<HtmlAnchor>(new HtmlFindExpression("onclick=DeletePrinter(" + printerId + ")")).Click(false);
         }
 
         [CodedStep(@"Verify 'InnerText' 'NotContain' 'QUARARIA Test Printer' on 'Bar Code Printer List Table'")]
