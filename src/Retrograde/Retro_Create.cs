@@ -114,7 +114,7 @@ namespace CalnoVo.Retrograde
 		{
 		    // Any ADPE value other than null or "false" in any case (including "") selects Yes.
 		    // The CCI step and the detail check for ADPE use the same rule so all stay in step.
-		    if(  ((string)Data["ADPE"] == null) || (((Object)Data["ADPE"]).ToString()).Equals("false", StringComparison.OrdinalIgnoreCase)   ) {
+		    if(  ((string)Data["ADPE"] == null) || Data["ADPE"].ToString().Equals("false", StringComparison.OrdinalIgnoreCase)   ) {
 		    		Pages.RetrogradeCreate.ADPE_NO.Check(true, true);
 			}
 		    else {
@@ -137,7 +137,7 @@ namespace CalnoVo.Retrograde
 			// Identifiers are typed only when IDENT_NOT_REQ is null or "false" in any case. QTY
 			// decides how many fields are filled: QTY 2 fills Identifier_1 and Identifier_2;
 			// anything above 4 still fills only four.
-			if(Data["IDENT_NOT_REQ"] == null || (((Object)Data["IDENT_NOT_REQ"]).ToString()).Equals("false", StringComparison.OrdinalIgnoreCase))
+			if(Data["IDENT_NOT_REQ"] == null || Data["IDENT_NOT_REQ"].ToString().Equals("false", StringComparison.OrdinalIgnoreCase))
 			{
 				// QTY must convert to an int; a null or non-numeric value throws here.
 				val = (int) Convert.ChangeType(Data["QTY"], typeof(int));
@@ -201,7 +201,7 @@ namespace CalnoVo.Retrograde
 		    // The CCI prompt is expected whenever the form step selected Yes for ADPE; this must
 		    // match the ADPE choice made on the form, or the No button is looked for on a page that
 		    // is not shown.
-		    if(Data["ADPE"] != null && !((Object)Data["ADPE"]).ToString().Equals("false", StringComparison.OrdinalIgnoreCase))
+		    if(Data["ADPE"] != null && !Data["ADPE"].ToString().Equals("false", StringComparison.OrdinalIgnoreCase))
 		    {
 				Pages.RetrogradeCreateCCIConfirmation.CCI_Document_Title.AssertContent().InnerText(StringCompareType.Exact, "CCI Document");
 		    	Pages.RetrogradeCreateCCIConfirmation.No_Button.Click();
@@ -296,7 +296,7 @@ namespace CalnoVo.Retrograde
 		public void Retro_Create_CodedStep26()
 		{
 		    // Same rule as the ADPE form step: only null or "false" in any case expects "No".
-		    if(  ((string)Data["ADPE"] == null) || (((Object)Data["ADPE"]).ToString()).Equals("false", StringComparison.OrdinalIgnoreCase)   ) {
+		    if(  ((string)Data["ADPE"] == null) || Data["ADPE"].ToString().Equals("false", StringComparison.OrdinalIgnoreCase)   ) {
 					Pages.RetrogradeDetailConfirmation.Validation_Status_Table.AssertContent().InnerText(StringCompareType.Contains, @"ADPE:&nbsp;No");
 		    }
 		    else {
