@@ -132,7 +132,7 @@ namespace CalnoVo.Retrograde
 		[CodedStep(@"Set Identifiers - DataDriven")]
 		public void Retro_Create_CodedStep11()
 		{
-		    int val;
+		    int quantity;
 
 			// Identifiers are typed only when IDENT_NOT_REQ is null or "false" in any case. QTY
 			// decides how many fields are filled: QTY 2 fills Identifier_1 and Identifier_2;
@@ -140,18 +140,18 @@ namespace CalnoVo.Retrograde
 			if(Data["IDENT_NOT_REQ"] == null || Data["IDENT_NOT_REQ"].ToString().Equals("false", StringComparison.OrdinalIgnoreCase))
 			{
 				// QTY must convert to an int; a null or non-numeric value throws here.
-				val = (int) Convert.ChangeType(Data["QTY"], typeof(int));
+				quantity = (int) Convert.ChangeType(Data["QTY"], typeof(int));
 
-				if(val > 0)
+				if(quantity > 0)
 				{
 					Pages.RetrogradeCreate.Identifier_1.Text = (string) Convert.ChangeType(Data["IDENT1"], typeof(string));
-					if(val > 1)
+					if(quantity > 1)
 					{
 						Pages.RetrogradeCreate.Identifier_2.Text = (string) Convert.ChangeType(Data["IDENT2"], typeof(string));
-						if(val > 2)
+						if(quantity > 2)
 						{
 							Pages.RetrogradeCreate.Identifier_3.Text = (string) Convert.ChangeType(Data["IDENT3"], typeof(string));
-							if(val > 3)
+							if(quantity > 3)
 							{
 								Pages.RetrogradeCreate.Identifier_4.Text = (string) Convert.ChangeType(Data["IDENT4"], typeof(string));
 							}
@@ -409,7 +409,7 @@ namespace CalnoVo.Retrograde
 		[CodedStep(@"Verify 'InnerText' 'Contains' '' on 'Identifiers' - DataDriven")]
 		public void Retro_Create_CodedStep40()
 		{
-			int val;
+			int quantity;
 
 			// Unlike the form step, a null IDENT_NOT_REQ skips these checks, because only the
 			// exact string "false" matches.
@@ -417,17 +417,17 @@ namespace CalnoVo.Retrograde
 			{
 				// Checks at most four identifiers, matching the form step; each one only needs to
 				// appear somewhere in the table text.
-				val = (int) Convert.ChangeType(Data["QTY"], typeof(int));
-				if(val > 0)
+				quantity = (int) Convert.ChangeType(Data["QTY"], typeof(int));
+				if(quantity > 0)
 				{
 					Pages.RetrogradeDetailConfirmation.Identifiers_Table.AssertContent().InnerText(StringCompareType.Contains, (Data["IDENT1"]).ToString());
-					if(val > 1)
+					if(quantity > 1)
 					{
 						Pages.RetrogradeDetailConfirmation.Identifiers_Table.AssertContent().InnerText(StringCompareType.Contains, (Data["IDENT2"]).ToString());
-						if(val > 2)
+						if(quantity > 2)
 						{
 							Pages.RetrogradeDetailConfirmation.Identifiers_Table.AssertContent().InnerText(StringCompareType.Contains, (Data["IDENT3"]).ToString());
-							if(val > 3)
+							if(quantity > 3)
 							{
 								Pages.RetrogradeDetailConfirmation.Identifiers_Table.AssertContent().InnerText(StringCompareType.Contains, (Data["IDENT4"]).ToString());
 							}
