@@ -211,7 +211,7 @@ namespace CalnoVo.Retrograde
 		[CodedStep(@"Verify 'InnerText' 'Exact' 'Retrograde Request #...' on 'Retrograde Number'")]
 		public void Retro_Create_CodedStep17()
 		{
-			string fullPath = Utility.QUARARIA_TestBase.GetDataPath() + @"\" + "RetrogradeNumbers.csv";
+			string fullPath = QUARARIA_TestBase.GetDataPath() + @"\" + QUARARIA_TestBase.RetrogradeNumbersDataFile;
 			string retroNumber = Pages.RetrogradeDetailConfirmation.Retrograde_Number.InnerText;
 			// OrderId is read from the confirmation page URL; if the query string lacks it, Get
 			// returns null and the CSV line starts with an empty field.
