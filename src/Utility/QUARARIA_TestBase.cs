@@ -14,28 +14,20 @@ namespace CalnoVo.Utility
 
         public static string GetUserName()
         {
-            string name = "";
-            name = @"quararia8\test.user";
-            return name;
+            return @"quararia8\test.user";
         }
         public static string GetUserEmail()
         {
-            string email = "";
-            email = "test.user@mydomain.example";
-            return email;
+            return "test.user@mydomain.example";
         }
         public static string GetDataPath()
         {
-            string filepath = "";
-            filepath = @"C:\projects\dev\TelveNex\QUARARIA_UI_Tests\v2.0.10\QUARARIA_UI_Tests\QUARARIA_UI_Tests\Data";
-            return filepath;
+            return @"C:\projects\dev\TelveNex\QUARARIA_UI_Tests\v2.0.10\QUARARIA_UI_Tests\QUARARIA_UI_Tests\Data";
         }
 
         public static string GetDatabaseConnectionString()
         {
-            string connectionString = "";
-            connectionString = "Data Source=localhost\\QUARARIA;Initial Catalog=quararia;Persist Security Info=True;User ID=sa;Password=<password>";
-            return connectionString;
+            return "Data Source=localhost\\QUARARIA;Initial Catalog=quararia;Persist Security Info=True;User ID=sa;Password=<password>";
         }
 
         /// <summary>
