@@ -74,6 +74,34 @@ namespace ArtOfTest.WebAii.Core
 
         public void Refresh() => Driver.Navigate().Refresh();
 
+        /// <summary>
+        /// Waits until a page that the current one is left for has loaded. A click's script may start
+        /// that load only after the click has returned, so the browser is given a moment first.
+        /// </summary>
+        internal void WaitForPageLeft()
+        {
+            bool leaving;
+            try
+            {
+                leaving = (bool)((IJavaScriptExecutor)Driver).ExecuteAsyncScript(
+                    "var done = arguments[0]; setTimeout(function () { done(window.leavingPage === true); }, 100);");
+            }
+            catch (WebDriverException)
+            {
+                leaving = true;
+            }
+            for (DateTime until = DateTime.UtcNow + Find.LookupTimeout; leaving && DateTime.UtcNow < until; Thread.Sleep(50))
+            {
+                try
+                {
+                    leaving = (bool)Script("return window.leavingPage === true || document.readyState != 'complete';");
+                }
+                catch (WebDriverException)
+                {
+                }
+            }
+        }
+
         internal object Script(string script, params object[] args) => ((IJavaScriptExecutor)Driver).ExecuteScript(script, args);
     }
 
@@ -95,7 +123,7 @@ namespace ArtOfTest.WebAii.Core
 
     public class Find
     {
-        static readonly TimeSpan LookupTimeout = TimeSpan.FromSeconds(10);
+        internal static readonly TimeSpan LookupTimeout = TimeSpan.FromSeconds(10);
 
         // Returns the element that the clauses (arguments[0]) find, or null.
         const string FindScript = @"

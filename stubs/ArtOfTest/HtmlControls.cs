@@ -29,7 +29,9 @@ namespace ArtOfTest.WebAii.Controls.HtmlControls
         /// <summary>Returns once a page that the click loads has loaded.</summary>
         public void Click()
         {
+            Browser.Script("addEventListener('beforeunload', function () { window.leavingPage = true; });");
             Element.Click();
+            Browser.WaitForPageLeft();
         }
 
         public void Click(bool closeUnexpectedDialogs)
